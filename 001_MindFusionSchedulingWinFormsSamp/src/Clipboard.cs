@@ -65,7 +65,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.Clipboard
 			this.SuspendLayout();
 			this._schedule.WeekRangeSettings.EndDate = new System.DateTime(2005, 10, 1, 0, 0, 0, 0);
 			this._schedule.WeekRangeSettings.StartDate = new System.DateTime(2005, 9, 1, 0, 0, 0, 0);
-			this._schedule.CurrentView = MindFusion.Scheduling.CalendarView.Timetable;
+			this._schedule.CurrentView = MindFusion.Scheduling.WinForms.CalendarView.Timetable;
 			this._schedule.Cursor = null;
 			this._schedule.DateTimeFormat = ((System.Globalization.DateTimeFormatInfo)(resources.GetObject("_schedule.DateTimeFormat")));
 			this._schedule.DisplayDate = new System.DateTime(2005, 9, 1, 0, 0, 0, 0);

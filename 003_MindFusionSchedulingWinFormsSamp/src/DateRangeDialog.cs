@@ -20,7 +20,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
 		/// This calendar is the dialog's own control, built in InitializeComponent, separate from
 		/// the calendars passed to the other dialogs.
 		/// </summary>
-		private Calendar _calendar;
+		private MindFusion.Scheduling.WinForms.Calendar _calendar;
 
 		/// <summary>
 		/// Required designer variable.
@@ -65,7 +65,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
 			this._lbSelect = new System.Windows.Forms.Label();
 			this._btnOk = new System.Windows.Forms.Button();
 			this._btnCancel = new System.Windows.Forms.Button();
-			this._calendar = new Calendar();
+			this._calendar = new MindFusion.Scheduling.WinForms.Calendar();
 			((System.ComponentModel.ISupportInitialize)(this._calendar)).BeginInit();
 			this.SuspendLayout();
 			// 

@@ -1533,14 +1533,14 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
       this._calendar.Dock = System.Windows.Forms.DockStyle.Fill;
       this._calendar.ImageList = this._icons;
       this._calendar.Location = new System.Drawing.Point(0, 0);
-      this._calendar.MonthSettings.PaddingDaysStyle = new MindFusion.Scheduling.Style("1||GrayText|TopLeft|ControlLight|ControlDark|0|Black|White|||GrayText|ControlLight" +
+      this._calendar.MonthSettings.PaddingDaysStyle = new MindFusion.Scheduling.WinForms.Style("1||GrayText|TopLeft|ControlLight|ControlDark|0|Black|White|||GrayText|ControlLight" +
         "|ControlDark|0|MiddleCenter|||-1|None|255|");
       this._calendar.Name = "_calendar";
       this._calendar.Size = new System.Drawing.Size(572, 338);
       this._calendar.TabIndex = 23;
-      this._calendar.TimetableSettings.CellStyle = new MindFusion.Scheduling.Style("1||Black|TopLeft|Black|Black|1|Black|White|||Black|Black|Black|0|MiddleCenter|||" +
+      this._calendar.TimetableSettings.CellStyle = new MindFusion.Scheduling.WinForms.Style("1||Black|TopLeft|Black|Black|1|Black|White|||Black|Black|Black|0|MiddleCenter|||" +
         "-1|None|255|");
-      this._calendar.TimetableSettings.MinuteFormat = MindFusion.Scheduling.MinuteFormat.Seconds;
+      this._calendar.TimetableSettings.MinuteFormat = MindFusion.Scheduling.WinForms.MinuteFormat.Seconds;
       this._calendar.WeekRangeSettings.EndDate = new System.DateTime(2005, 7, 30, 10, 58, 27, 709);
       this._calendar.WeekRangeSettings.StartDate = new System.DateTime(2005, 6, 30, 10, 58, 27, 709);
       this._calendar.ItemClick += new MindFusion.Scheduling.WinForms.ItemMouseEventHandler(this._calendar_ItemClick);
