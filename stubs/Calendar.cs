@@ -85,7 +85,14 @@ namespace MindFusion.Scheduling.WinForms
 		public CalendarView CurrentView
 		{
 			get { return _view; }
-			set { _view = value; _scrollX = _scrollY = 0; CancelEdit(); Invalidate(); }
+			set
+			{
+				if (_view != value)
+					_scrollX = _scrollY = 0;
+				_view = value;
+				CancelEdit();
+				Invalidate();
+			}
 		}
 
 		public DateTime DisplayDate

@@ -8,6 +8,8 @@ using System.IO;
 using System.Xml;
 using MindFusion.Scheduling.WinForms;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Samples.Tests")]
+
 namespace MindFusion.Scheduling
 {
 	public enum ContentType { Xml, Native }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -56,6 +57,46 @@ namespace Samples.Tests
 		public static string BesideHost(string file)
 		{
 			return Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), file);
+		}
+
+		/// <summary>
+		/// Runs an action that opens modal dialogs, answering each new one in turn from a timer
+		/// that ticks inside the dialog's own message loop. An answer that opens a dialog itself
+		/// calls Modal again.
+		/// </summary>
+		public static void Modal(Action action, params Action<System.Windows.Forms.Form>[] answers)
+		{
+			int next = 0;
+			HashSet<System.Windows.Forms.Form> seen = new HashSet<System.Windows.Forms.Form>();
+			foreach (System.Windows.Forms.Form f in Application.OpenForms)
+				seen.Add(f);
+			using (Timer timer = new Timer { Interval = 50 })
+			{
+				timer.Tick += (s, e) =>
+				{
+					System.Windows.Forms.Form dialog = null;
+					foreach (System.Windows.Forms.Form f in Application.OpenForms)
+						if (f.Visible && !seen.Contains(f))
+							dialog = f;
+					if (dialog == null || next >= answers.Length)
+						return;
+					seen.Add(dialog);
+					answers[next++](dialog);
+				};
+				timer.Start();
+				action();
+			}
+			if (next != answers.Length)
+				throw new InvalidOperationException(string.Format("{0} of {1} dialogs opened", next, answers.Length));
+		}
+
+		/// <summary>Types into a calendar as a user does: a key opens the in-place box, Enter closes it.</summary>
+		public static void Type(Control calendar, string text)
+		{
+			Call(calendar, "OnKeyPress", new KeyPressEventArgs(text[0]));
+			TextBox box = Get<TextBox>(calendar, "_editBox");
+			box.Text = text;
+			Call(calendar, "EditBoxKeyDown", box, new KeyEventArgs(Keys.Enter));
 		}
 	}
 }

@@ -33,6 +33,12 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
     private System.Windows.Forms.MenuItem _menuAppointments;
     private System.Windows.Forms.MenuItem _menuHelp;
     private System.Windows.Forms.MenuItem _menuAbout;
+    private System.Windows.Forms.MenuItem _menuView;
+    private System.Windows.Forms.MenuItem _menuDaily;
+    private System.Windows.Forms.MenuItem _menuWeekly;
+    private System.Windows.Forms.MenuItem _menuMonthly;
+    private System.Windows.Forms.MenuItem _menuYearly;
+    private System.Windows.Forms.MenuItem _menuCalendar;
     private System.Windows.Forms.MenuItem _menuTheme;
     private System.Windows.Forms.MenuItem _menuExport;
     private System.Windows.Forms.MenuItem _menuExportVisible;
@@ -465,6 +471,12 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
       this._menuLocations = new System.Windows.Forms.MenuItem();
       this._menuTasks = new System.Windows.Forms.MenuItem();
       this._menuAppointments = new System.Windows.Forms.MenuItem();
+      this._menuView = new System.Windows.Forms.MenuItem();
+      this._menuDaily = new System.Windows.Forms.MenuItem();
+      this._menuWeekly = new System.Windows.Forms.MenuItem();
+      this._menuMonthly = new System.Windows.Forms.MenuItem();
+      this._menuYearly = new System.Windows.Forms.MenuItem();
+      this._menuCalendar = new System.Windows.Forms.MenuItem();
       this._menuTheme = new System.Windows.Forms.MenuItem();
       this._menuStandard = new System.Windows.Forms.MenuItem();
       this._menuWindows2003 = new System.Windows.Forms.MenuItem();
@@ -1360,6 +1372,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
       this._mainMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
                                                                                   this._menuFile,
                                                                                   this._menuSchedule,
+                                                                                  this._menuView,
                                                                                   this._menuTheme,
                                                                                   this._menuHelp});
       // 
@@ -1481,9 +1494,50 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
       this._menuAppointments.Text = "&Appointments...";
       this._menuAppointments.Click += new System.EventHandler(this._menuAppointments_Click);
       // 
+      // _menuView
+      // 
+      this._menuView.Index = 2;
+      this._menuView.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+                                                                              this._menuDaily,
+                                                                              this._menuWeekly,
+                                                                              this._menuMonthly,
+                                                                              this._menuYearly,
+                                                                              this._menuCalendar});
+      this._menuView.Text = "&View";
+      // 
+      // _menuDaily
+      // 
+      this._menuDaily.Index = 0;
+      this._menuDaily.Text = "&Daily";
+      this._menuDaily.Click += new System.EventHandler(this._menuDaily_Click);
+      // 
+      // _menuWeekly
+      // 
+      this._menuWeekly.Index = 1;
+      this._menuWeekly.Text = "&Weekly";
+      this._menuWeekly.Click += new System.EventHandler(this._menuWeekly_Click);
+      // 
+      // _menuMonthly
+      // 
+      this._menuMonthly.Index = 2;
+      this._menuMonthly.Text = "&Monthly";
+      this._menuMonthly.Click += new System.EventHandler(this._menuMonthly_Click);
+      // 
+      // _menuYearly
+      // 
+      this._menuYearly.Index = 3;
+      this._menuYearly.Text = "&Yearly";
+      this._menuYearly.Click += new System.EventHandler(this._menuYearly_Click);
+      // 
+      // _menuCalendar
+      // 
+      this._menuCalendar.Index = 4;
+      this._menuCalendar.Text = "&Calendar";
+      this._menuCalendar.Click += new System.EventHandler(this._menuCalendar_Click);
+      // 
       // _menuTheme
       // 
-      this._menuTheme.Index = 2;
+      this._menuTheme.Index = 3;
       this._menuTheme.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
                                                                                this._menuStandard,
                                                                                this._menuWindows2003});
@@ -1504,7 +1558,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
       // 
       // _menuHelp
       // 
-      this._menuHelp.Index = 3;
+      this._menuHelp.Index = 4;
       this._menuHelp.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
                                                                               this._menuAbout});
       this._menuHelp.Text = "&Help";
@@ -2418,9 +2472,9 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
             {
               if (ds.From == e.Date)
               {
-                // Compares by reference, so this holds only if the resource lookup returns the
-                // same Image instance that was stored in the holiday style.
-                if (ds.Style.Image == (Resource.GetObject("Image40") as System.Drawing.Image))
+                // Compares with the holiday style's own image: each resource lookup gives a new
+                // Image instance, so only the one stored in the holiday style matches.
+                if (ds.Style.Image == _holidayStyle.Image)
                   holiday = true;
                 else
                   birthday = true;
@@ -2565,7 +2619,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
       {
         if (ds.From == _clickedDate)
         {
-          if (ds.Style.Image == (Resource.GetObject("Image40") as System.Drawing.Image))
+          if (ds.Style.Image == _holidayStyle.Image)
             found = true;
           _calendar.DayStyles.Remove( ds );
           // The break must follow Remove: carrying on the foreach after changing the collection
@@ -2596,7 +2650,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
       {
         if (ds.From == _clickedDate)
         {
-          if (ds.Style.Image == (Resource.GetObject("Image12") as System.Drawing.Image))
+          if (ds.Style.Image == _birthdayStyle.Image)
             found = true;
           _calendar.DayStyles.Remove( ds );
           break;
