@@ -577,11 +577,11 @@ namespace MindFusion.Scheduling.WinForms
 
 				form.SetRecurrence(_recurrence);
 
-				// With no pattern yet, the recurrence dialog starts from the appointment's current
-				// times.
+				// With no pattern yet, the recurrence dialog starts from the times in this form's
+				// fields, which a new appointment (no _appointment yet) has too.
 				if(_recurrence == null)
 				{
-					form.SetDates(_appointment.StartTime, _appointment.EndTime);
+					form.SetDates(_tbStartDate.Value.Date + _tbStartTime.Value.TimeOfDay, _tbEndDate.Value.Date + _tbEndTime.Value.TimeOfDay);
 				}
 
 				form.EnableRemoveButton(_recurrence != null);
