@@ -112,6 +112,42 @@ namespace Samples.Tests
 		}
 
 		[Fact]
+		public void SaveAndLoadScheduleRefillTheThreeLists()
+		{
+			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dat");
+			try
+			{
+				Schedule schedule = _calendar.Schedule;
+				Contact ann = new Contact { FirstName = "Ann", LastName = "Smith" };
+				Location room = new Location { Name = "Room 1" };
+				schedule.Contacts.Add(ann);
+				schedule.Locations.Add(room);
+				schedule.Tasks.Add(new Task { Subject = "Report", Progress = 30 });
+				Appointment meeting = new Appointment { HeaderText = "Meeting", StartTime = DateTime.Today.AddHours(9), EndTime = DateTime.Today.AddHours(10), Location = room };
+				meeting.Contacts.Add(ann);
+				schedule.Items.Add(meeting);
+				Get<SaveFileDialog>("_saveFileDialog").FileName = path;
+				Form.Modal(() => Form.Click(_form, "_menuSave_Click"), f => Form.Press(f, "Save"));
+				Form.Click(_form, "_menuClear_Click");
+				Assert.Empty(schedule.Items);
+
+				Get<OpenFileDialog>("_openFileDialog").FileName = path;
+				Form.Modal(() => Form.Click(_form, "_menuLoad_Click"), f => Form.Press(f, "Open"));
+				Assert.Equal("Smith, Ann", Get<CheckedListBox>("_listContacts").Items[0]);
+				Assert.Equal("Room 1", Get<CheckedListBox>("_listLocations").Items[0]);
+				Assert.Equal("Report", Get<CheckedListBox>("_listTasks").Items[0]);
+				Item loaded = Assert.Single(schedule.Items);
+				Assert.Equal("Meeting", loaded.HeaderText);
+				Assert.Same(schedule.Locations[0], loaded.Location);
+				Assert.Same(schedule.Contacts[0], loaded.Contacts[0]);
+			}
+			finally
+			{
+				File.Delete(path);
+			}
+		}
+
+		[Fact]
 		public void ExportDrawsTheWholeTimetableAndTheVisiblePart()
 		{
 			Step(400);

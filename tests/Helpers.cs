@@ -90,6 +90,25 @@ namespace Samples.Tests
 				throw new InvalidOperationException(string.Format("{0} of {1} dialogs opened", next, answers.Length));
 		}
 
+		/// <summary>Presses the dialog's button whose text holds the word, as a user does.</summary>
+		public static void Press(Control dialog, string word)
+		{
+			Stack<Control> controls = new Stack<Control>();
+			controls.Push(dialog);
+			while (controls.Count > 0)
+			{
+				Control c = controls.Pop();
+				if (c is Button && c.Text.Replace("&", "").Contains(word))
+				{
+					((Button)c).PerformClick();
+					return;
+				}
+				foreach (Control child in c.Controls)
+					controls.Push(child);
+			}
+			throw new ArgumentException("no button " + word);
+		}
+
 		/// <summary>Types into a calendar as a user does: a key opens the in-place box, Enter closes it.</summary>
 		public static void Type(Control calendar, string text)
 		{
