@@ -95,7 +95,7 @@ namespace MindFusion.Scheduling.WinForms
 				return;
 			string[] f = text.Split('|');
 			Func<int, string> at = i => i < f.Length ? f[i] : "";
-			Font = ParseFont(at(1));
+			Font = ParseFont(at(1)) ?? Font;
 			TextColor = ParseColor(at(2));
 			BorderColorLight = ParseColor(at(4));
 			BorderColorDark = ParseColor(at(5));
@@ -127,7 +127,7 @@ namespace MindFusion.Scheduling.WinForms
 			return new MindFusion.Drawing.SolidBrush(ParseColor(s.Substring(2)));
 		}
 
-		public Font Font { get; set; }
+		public Font Font { get; set; } = Control.DefaultFont;
 		public Color TextColor { get; set; }
 		public Color BorderColorLight { get; set; }
 		public Color BorderColorDark { get; set; }

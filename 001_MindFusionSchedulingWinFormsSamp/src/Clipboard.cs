@@ -199,15 +199,16 @@ namespace MindFusion.Scheduling.WinForms.Samples.Clipboard
         private void _menuCell_Popup(object sender, System.EventArgs e)
         {
             IDataObject data = System.Windows.Forms.Clipboard.GetDataObject();
-            _menuPaste.Enabled = data.GetDataPresent(typeof(ItemData));
+            // With nothing ever copied, Mono gives no data object at all.
+            _menuPaste.Enabled = data != null && data.GetDataPresent(typeof(ItemData));
         }
 
         private void _menuPaste_Click(object sender, System.EventArgs e)
         {
             IDataObject data = System.Windows.Forms.Clipboard.GetDataObject();
 
-            // The clipboard may have changed since the menu opened.
-            if (!data.GetDataPresent(typeof(ItemData)))
+            // The clipboard may have changed, or been emptied, since the menu opened.
+            if (data == null || !data.GetDataPresent(typeof(ItemData)))
                 return;
 
             string[] formats = data.GetFormats();

@@ -102,7 +102,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CustomEvents
 			this._schedule.ControlStyle.VScrollBarFillBrush = ((MindFusion.Drawing.Brush)(resources.GetObject("_schedule.ControlStyle.VScrollBarFillBrush")));
 			this._schedule.ControlStyle.VScrollBarFillBrushDown = ((MindFusion.Drawing.Brush)(resources.GetObject("_schedule.ControlStyle.VScrollBarFillBrushDown")));
 			this._schedule.ControlStyle.VScrollBarFillBrushOver = ((MindFusion.Drawing.Brush)(resources.GetObject("_schedule.ControlStyle.VScrollBarFillBrushOver")));
-			this._schedule.CurrentView = MindFusion.Scheduling.WinForms.CalendarView.WeekRange;
+			this._schedule.CurrentView = MindFusion.Scheduling.WinForms.CalendarView.Timetable;
 			this._schedule.DateTimeFormat = ((System.Globalization.DateTimeFormatInfo)(resources.GetObject("_schedule.DateTimeFormat")));
 			this._schedule.DayRangeSettings.Style = new MindFusion.Scheduling.WinForms.Style(resources.GetString("_schedule.DayRangeSettings.Style"));
 			this._schedule.DaySettings.HeaderSize = 12;
