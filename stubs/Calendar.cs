@@ -418,10 +418,12 @@ namespace MindFusion.Scheduling.WinForms
 			FillBrush(style.Brush, padding ? Color.FromArgb(240, 240, 240) : selected ? Color.FromArgb(200, 220, 250) : (style.FillColor.IsEmpty ? Color.White : style.FillColor), r);
 			if (selected && style.Brush != null)
 				using (System.Drawing.SolidBrush b = new System.Drawing.SolidBrush(Color.FromArgb(90, SystemColors.Highlight))) _g.FillRectangle(b, r);
-			using (Pen p = new Pen(style.BorderColorDark.IsEmpty ? Color.Silver : style.BorderColorDark, Math.Max(1, style.BorderWidth)))
-				_g.DrawRectangle(p, r.X, r.Y, r.Width - 1, r.Height - 1);
+			if (listItems || style.BorderWidth > 0)
+				using (Pen p = new Pen(style.BorderColorDark.IsEmpty ? Color.Silver : style.BorderColorDark, Math.Max(1, style.BorderWidth)))
+					_g.DrawRectangle(p, r.X, r.Y, r.Width - 1, r.Height - 1);
 			Rectangle header = new Rectangle(r.X + 2, r.Y + 1, r.Width - 4, Math.Min(headerSize, r.Height));
-			Text(headerText, style.HeaderFont, padding ? Color.Gray : style.HeaderTextColor, header, listItems ? ContentAlignment.TopLeft : ContentAlignment.MiddleCenter);
+			if (listItems)
+				Text(headerText, style.HeaderFont, padding ? Color.Gray : style.HeaderTextColor, header, ContentAlignment.TopLeft);
 			if (style.Image != null)
 				DrawAligned(style.Image, r, style.ImageAlignment);
 			if (listItems)
@@ -435,9 +437,12 @@ namespace MindFusion.Scheduling.WinForms
 					y += h + 1;
 				}
 			}
-			else if (ItemsOn(date).Count > 0)
+			else
 			{
-				using (Font bold = new Font(Font, FontStyle.Bold)) Text(headerText, bold, Color.Black, header, ContentAlignment.MiddleCenter);
+				// A small cell (the month range) shows its day number in a font that fits, bold when it has items.
+				float size = Math.Max(5, Math.Min(r.Height * 0.7f, r.Width * 0.45f));
+				using (Font small = new Font(Font.FontFamily, size, ItemsOn(date).Count > 0 ? FontStyle.Bold : FontStyle.Regular, GraphicsUnit.Pixel))
+					Text(headerText, small, style.HeaderTextColor, r, ContentAlignment.MiddleCenter);
 			}
 			RaiseDraw(CustomDrawElements.Cell, index, r, style, date, 0, 1440);
 			_parts.Add(new Part { Kind = PartKind.Cell, Bounds = r, Start = date.Date, End = date.Date.AddDays(1) });
@@ -550,8 +555,9 @@ namespace MindFusion.Scheduling.WinForms
 					if (weekDays)
 					{
 						int h = Math.Min(16, box.Height / 8);
-						for (int i = 0; i < 7; i++)
-							Text(DayName(((int)f.FirstDayOfWeek + i) % 7, true), null, Color.Gray, new Rectangle(box.X + (int)(i * cw), top, (int)cw, h), ContentAlignment.MiddleCenter);
+						using (Font small = new Font(Font.FontFamily, Math.Max(5, Math.Min(h * 0.7f, cw * 0.45f)), GraphicsUnit.Pixel))
+							for (int i = 0; i < 7; i++)
+								Text(DayName(((int)f.FirstDayOfWeek + i) % 7, true), small, Color.Gray, new Rectangle(box.X + (int)(i * cw), top, (int)cw, h), ContentAlignment.MiddleCenter);
 						top += h;
 					}
 					float rh = (box.Bottom - top) / 6f;
