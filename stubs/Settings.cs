@@ -152,10 +152,7 @@ namespace MindFusion.Scheduling.WinForms
 		public Style Style { get; set; }
 	}
 
-	public class DateStyleCollection : List<DateStyle>
-	{
-		public new void Add(DateStyle style) { base.Add(style); }
-	}
+	public class DateStyleCollection : List<DateStyle> { }
 
 	public class DateCollection : List<DateTime> { }
 
@@ -190,12 +187,6 @@ namespace MindFusion.Scheduling.WinForms
 			EndDate = end;
 			IsEmpty = false;
 			if (Changed != null) Changed(this, EventArgs.Empty);
-			_owner.Invalidate();
-		}
-
-		public void Clear()
-		{
-			IsEmpty = true;
 			_owner.Invalidate();
 		}
 
