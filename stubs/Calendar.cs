@@ -46,6 +46,7 @@ namespace MindFusion.Scheduling.WinForms
 		Item _dragItem;
 		Part _dragFrom, _selectFrom;
 		Point _downPoint;
+		DateTime _lastDown;
 		bool _dragging;
 
 		public Calendar()
@@ -907,6 +908,10 @@ namespace MindFusion.Scheduling.WinForms
 			base.OnMouseDown(e);
 			Focus();
 			CancelEdit();
+			// A second click counts only soon after a first one here: after a modal dialog that a
+			// double click opened, Mono may report the next single click as a double one.
+			int clicks = e.Clicks > 1 && (DateTime.Now - _lastDown).TotalMilliseconds <= SystemInformation.DoubleClickTime ? e.Clicks : 1;
+			_lastDown = DateTime.Now;
 			_downPoint = e.Location;
 			ItemPart itemPart = ItemAt(e.Location);
 			if (itemPart != null)
@@ -920,7 +925,7 @@ namespace MindFusion.Scheduling.WinForms
 				}
 				Invalidate();
 				if (ItemClick != null)
-					ItemClick(this, new ItemMouseEventArgs(itemPart.Item, e.Button, e.Clicks));
+					ItemClick(this, new ItemMouseEventArgs(itemPart.Item, e.Button, clicks));
 				return;
 			}
 			Part part = PartAt(e.Location, false);
@@ -934,7 +939,7 @@ namespace MindFusion.Scheduling.WinForms
 			if (part.Kind == PartKind.MonthHeader)
 			{
 				if (MonthHeaderClick != null)
-					MonthHeaderClick(this, new DateEventArgs(part.Start, e.Button, e.Clicks, part.Bounds));
+					MonthHeaderClick(this, new DateEventArgs(part.Start, e.Button, clicks, part.Bounds));
 				return;
 			}
 			ItemSelection.Clear();
@@ -944,7 +949,7 @@ namespace MindFusion.Scheduling.WinForms
 				Selection.Set(part.Start, SelectionEnd(part));
 			}
 			if (DateClick != null)
-				DateClick(this, new DateEventArgs(part.Start, e.Button, e.Clicks, part.Bounds));
+				DateClick(this, new DateEventArgs(part.Start, e.Button, clicks, part.Bounds));
 		}
 
 		DateTime SelectionEnd(Part part)

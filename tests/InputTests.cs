@@ -77,7 +77,10 @@ namespace Samples.Tests
 				}
 
 				string caption = null, message = null;
-				Form.Modal(() => Mouse(calendar, "OnMouseDown", MouseButtons.Left, bounds.Location + new Size(8, 8), 2), box =>
+				Point inside = bounds.Location + new Size(8, 8);
+				Mouse(calendar, "OnMouseDown", MouseButtons.Left, inside);
+				Mouse(calendar, "OnMouseUp", MouseButtons.Left, inside);
+				Form.Modal(() => Mouse(calendar, "OnMouseDown", MouseButtons.Left, inside, 2), box =>
 				{
 					caption = box.Text;
 					message = Form.Get<string>(box, "msgbox_text");
