@@ -179,9 +179,34 @@ namespace MindFusion.Scheduling.WinForms
 
 		#region Visible dates and scrolling
 
+		DateTimeFormatInfo Format { get { return DateTimeFormat ?? CultureInfo.CurrentCulture.DateTimeFormat; } }
+
+		/// <summary>The rows of the week range, one a week from the week of StartDate to EndDate.</summary>
+		int WeekCount { get { return Math.Max(1, (WeekRangeSettings.EndDate.Date - WeekStart(WeekRangeSettings.StartDate)).Days / 7 + 1); } }
+
+		int MonthRangeRowCount
+		{
+			get
+			{
+				int perRow = Math.Max(1, MonthRangeSettings.MonthsPerRow);
+				return (Math.Max(1, MonthRangeSettings.NumberOfMonths) + perRow - 1) / perRow;
+			}
+		}
+
+		int CellsPerDay { get { return 1439 / Math.Max(1, TimetableSettings.MinutesPerCell) + 1; } }
+
+		/// <summary>The timeline's width, twice over with the second time zone.</summary>
+		int TimelineWidth { get { return Math.Max(1, TimetableSettings.TimelineWidth) * (TimetableSettings.ShowSecondTimeZone ? 2 : 1); } }
+
+		/// <summary>A font that fits a small cell (the month range's days and day names).</summary>
+		Font SmallFont(float height, float width, FontStyle style)
+		{
+			return new Font(Font.FontFamily, Math.Max(5, Math.Min(height * 0.7f, width * 0.45f)), style, GraphicsUnit.Pixel);
+		}
+
 		DateTime WeekStart(DateTime date)
 		{
-			DateTimeFormatInfo f = DateTimeFormat ?? CultureInfo.CurrentCulture.DateTimeFormat;
+			DateTimeFormatInfo f = Format;
 			int diff = ((int)date.DayOfWeek - (int)f.FirstDayOfWeek + 7) % 7;
 			return date.Date.AddDays(-diff);
 		}
@@ -232,7 +257,12 @@ namespace MindFusion.Scheduling.WinForms
 				case CalendarView.DayRange:
 					int day = (date.Date - _displayDate.Date).Days, visible = Math.Max(1, DayRangeSettings.VisibleDays);
 					if (day < 0 || day >= DayRangeSettings.NumberOfDays) { DisplayDate = date.Date; ScrollTo(0, 0); }
-					else ScrollTo(EnsureIn(day, _scrollX + _scrollY, visible), EnsureIn(day, _scrollX + _scrollY, visible));
+					else
+					{
+						// ScrollTo keeps the value on the axis of the day range's orientation.
+						int first = EnsureIn(day, _scrollX + _scrollY, visible);
+						ScrollTo(first, first);
+					}
 					break;
 				case CalendarView.WeekRange:
 					int row = (date.Date - WeekStart(WeekRangeSettings.StartDate)).Days / 7;
@@ -397,7 +427,7 @@ namespace MindFusion.Scheduling.WinForms
 
 		string DayName(int dayOfWeek, bool shortest)
 		{
-			DateTimeFormatInfo f = DateTimeFormat ?? CultureInfo.CurrentCulture.DateTimeFormat;
+			DateTimeFormatInfo f = Format;
 			return shortest ? f.ShortestDayNames[dayOfWeek] : f.AbbreviatedDayNames[dayOfWeek];
 		}
 
@@ -441,8 +471,7 @@ namespace MindFusion.Scheduling.WinForms
 			else
 			{
 				// A small cell (the month range) shows its day number in a font that fits, bold when it has items.
-				float size = Math.Max(5, Math.Min(r.Height * 0.7f, r.Width * 0.45f));
-				using (Font small = new Font(Font.FontFamily, size, ItemsOn(date).Count > 0 ? FontStyle.Bold : FontStyle.Regular, GraphicsUnit.Pixel))
+				using (Font small = SmallFont(r.Height, r.Width, ItemsOn(date).Count > 0 ? FontStyle.Bold : FontStyle.Regular))
 					Text(headerText, small, style.HeaderTextColor, r, ContentAlignment.MiddleCenter);
 			}
 			RaiseDraw(CustomDrawElements.Cell, index, r, style, date, 0, 1440);
@@ -484,7 +513,7 @@ namespace MindFusion.Scheduling.WinForms
 		{
 			MonthSettings ms = MonthSettings;
 			DateTime month = new DateTime(_displayDate.Year, _displayDate.Month, 1);
-			DateTimeFormatInfo f = DateTimeFormat ?? CultureInfo.CurrentCulture.DateTimeFormat;
+			DateTimeFormatInfo f = Format;
 			Rectangle header = new Rectangle(b.X, b.Y, b.Width, ms.MainHeaderHeight);
 			Header(month.ToString("MMMM yyyy", f), header, ms.Style, CustomDrawElements.None, 0, month);
 			_parts.Add(new Part { Kind = PartKind.MonthHeader, Bounds = header, Start = month });
@@ -528,11 +557,11 @@ namespace MindFusion.Scheduling.WinForms
 		{
 			MonthRangeSettings mr = MonthRangeSettings;
 			int perRow = Math.Max(1, mr.MonthsPerRow), total = Math.Max(1, mr.NumberOfMonths);
-			int totalRows = (total + perRow - 1) / perRow, rows = _full ? totalRows : Math.Min(Math.Max(1, mr.Rows), totalRows);
+			int totalRows = MonthRangeRowCount, rows = _full ? totalRows : Math.Min(Math.Max(1, mr.Rows), totalRows);
 			_maxY = _full ? 0 : totalRows - rows;
 			int scroll = _full ? 0 : Math.Min(_scrollY, _maxY);
 			DateTime start = new DateTime(_displayDate.Year, _displayDate.Month, 1);
-			DateTimeFormatInfo f = DateTimeFormat ?? CultureInfo.CurrentCulture.DateTimeFormat;
+			DateTimeFormatInfo f = Format;
 			float mw = b.Width / (float)perRow, mh = b.Height / (float)rows;
 			bool weekDays = (mr.HeaderStyle & MonthRangeHeaderStyles.ShowWeekDays) != 0;
 			int index = 0;
@@ -556,7 +585,7 @@ namespace MindFusion.Scheduling.WinForms
 					if (weekDays)
 					{
 						int h = Math.Min(16, box.Height / 8);
-						using (Font small = new Font(Font.FontFamily, Math.Max(5, Math.Min(h * 0.7f, cw * 0.45f)), GraphicsUnit.Pixel))
+						using (Font small = SmallFont(h, cw, FontStyle.Regular))
 							for (int i = 0; i < 7; i++)
 								Text(DayName(((int)f.FirstDayOfWeek + i) % 7, true), small, Color.Gray, new Rectangle(box.X + (int)(i * cw), top, (int)cw, h), ContentAlignment.MiddleCenter);
 						top += h;
@@ -581,7 +610,7 @@ namespace MindFusion.Scheduling.WinForms
 			int scroll = _full ? 0 : Math.Min(horizontal ? _scrollX : _scrollY, max);
 			if (horizontal) _maxX = max; else _maxY = max;
 			float size = (horizontal ? b.Width : b.Height) / (float)visible;
-			DateTimeFormatInfo f = DateTimeFormat ?? CultureInfo.CurrentCulture.DateTimeFormat;
+			DateTimeFormatInfo f = Format;
 			for (int i = 0; i < visible; i++)
 			{
 				DateTime date = _displayDate.Date.AddDays(scroll + i);
@@ -596,9 +625,9 @@ namespace MindFusion.Scheduling.WinForms
 		void RenderWeekRange(Rectangle b)
 		{
 			WeekRangeSettings wr = WeekRangeSettings;
-			DateTimeFormatInfo f = DateTimeFormat ?? CultureInfo.CurrentCulture.DateTimeFormat;
+			DateTimeFormatInfo f = Format;
 			DateTime first = WeekStart(wr.StartDate);
-			int totalRows = Math.Max(1, ((wr.EndDate.Date - first).Days) / 7 + 1);
+			int totalRows = WeekCount;
 			int rows = _full ? totalRows : Math.Min(WeekRows, totalRows);
 			_maxY = _full ? 0 : totalRows - rows;
 			int scroll = _full ? 0 : Math.Min(_scrollY, _maxY);
@@ -680,15 +709,15 @@ namespace MindFusion.Scheduling.WinForms
 		void RenderTimetable(Rectangle b)
 		{
 			TimetableSettings ts = TimetableSettings;
-			DateTimeFormatInfo f = DateTimeFormat ?? CultureInfo.CurrentCulture.DateTimeFormat;
+			DateTimeFormatInfo f = Format;
 			List<KeyValuePair<DateTime, object>> columns = TimetableColumns();
 			int perDate = Math.Max(1, columns.Count / Math.Max(1, ts.Dates.Count));
 			int dateCount = Math.Max(1, ts.Dates.Count);
 			int visibleDates = _full ? dateCount : Math.Max(1, Math.Min(ts.VisibleColumns, dateCount));
 			_maxX = _full ? 0 : dateCount - visibleDates;
 			int scrollX = _full ? 0 : Math.Min(_scrollX, _maxX);
-			int minutes = Math.Max(1, ts.MinutesPerCell), cells = (1439 / minutes) + 1, cellHeight = Math.Max(4, ts.CellHeight);
-			int timeline = Math.Max(1, ts.TimelineWidth) * (ts.ShowSecondTimeZone ? 2 : 1);
+			int minutes = Math.Max(1, ts.MinutesPerCell), cells = CellsPerDay, cellHeight = Math.Max(4, ts.CellHeight);
+			int timeline = TimelineWidth;
 			int top = b.Y + ts.MainHeaderHeight + ts.SubHeaderHeight;
 			_visibleCells = Math.Max(1, (b.Bottom - top) / cellHeight);
 			_maxY = _full ? 0 : Math.Max(0, cells - _visibleCells);
@@ -738,6 +767,7 @@ namespace MindFusion.Scheduling.WinForms
 					Text(date.ToString(f.LongDatePattern, f), ts.Style.HeaderFont, ts.Style.HeaderTextColor, header, ContentAlignment.MiddleCenter);
 					RaiseDraw(CustomDrawElements.TimetableColumnHeader, ci / perDate, header, ts.Style, date, 0, 1440);
 				}
+				List<Item> dayItems = ItemsOn(date);
 				Rectangle sub = new Rectangle(x, b.Y + ts.MainHeaderHeight, w, ts.SubHeaderHeight);
 				FillBrush(null, Color.FromArgb(245, 245, 245), sub);
 				Frame(sub, Color.Silver);
@@ -746,7 +776,7 @@ namespace MindFusion.Scheduling.WinForms
 				else if (sub.Height > 4)
 				{
 					int ax = sub.X + 1;
-					foreach (Item item in ItemsOn(date))
+					foreach (Item item in dayItems)
 						if (item.AllDayEvent && ax < sub.Right - 4)
 						{
 							DrawItem(item, new Rectangle(ax, sub.Y + 1, Math.Min(sub.Width - 2, 120), sub.Height - 2), item.HeaderText);
@@ -770,7 +800,7 @@ namespace MindFusion.Scheduling.WinForms
 				}
 
 				// The items of the column, side by side where they overlap.
-				List<Item> items = ItemsOn(date).FindAll(it => !it.AllDayEvent && InGroup(it, group));
+				List<Item> items = dayItems.FindAll(it => !it.AllDayEvent && InGroup(it, group));
 				List<DateTime> laneEnds = new List<DateTime>();
 				List<int> lanes = new List<int>();
 				foreach (Item item in items)
@@ -820,22 +850,20 @@ namespace MindFusion.Scheduling.WinForms
 				switch (_view)
 				{
 					case CalendarView.MonthRange:
-						int perRow = Math.Max(1, MonthRangeSettings.MonthsPerRow), rows = (Math.Max(1, MonthRangeSettings.NumberOfMonths) + perRow - 1) / perRow;
-						h = h * rows / Math.Max(1, Math.Min(MonthRangeSettings.Rows, rows));
+						h = h * MonthRangeRowCount / Math.Max(1, Math.Min(MonthRangeSettings.Rows, MonthRangeRowCount));
 						break;
 					case CalendarView.DayRange:
 						int days = Math.Max(1, DayRangeSettings.NumberOfDays), visible = Math.Max(1, Math.Min(DayRangeSettings.VisibleDays, days));
 						if (DayRangeSettings.Orientation == Orientation.Horizontal) w = w * days / visible; else h = h * days / visible;
 						break;
 					case CalendarView.WeekRange:
-						int weeks = (WeekRangeSettings.EndDate.Date - WeekStart(WeekRangeSettings.StartDate)).Days / 7 + 1;
-						h = h * Math.Max(1, weeks) / Math.Min(WeekRows, Math.Max(1, weeks));
+						h = h * WeekCount / Math.Min(WeekRows, WeekCount);
 						break;
 					case CalendarView.Timetable:
 						TimetableSettings ts = TimetableSettings;
-						int timeline = ts.TimelineWidth * (ts.ShowSecondTimeZone ? 2 : 1), dates = Math.Max(1, ts.Dates.Count);
-						w = timeline + (w - timeline) * dates / Math.Max(1, Math.Min(ts.VisibleColumns, dates));
-						h = ts.MainHeaderHeight + ts.SubHeaderHeight + ((1439 / Math.Max(1, ts.MinutesPerCell)) + 1) * Math.Max(4, ts.CellHeight);
+						int dates = Math.Max(1, ts.Dates.Count);
+						w = TimelineWidth + (w - TimelineWidth) * dates / Math.Max(1, Math.Min(ts.VisibleColumns, dates));
+						h = ts.MainHeaderHeight + ts.SubHeaderHeight + CellsPerDay * Math.Max(4, ts.CellHeight);
 						break;
 				}
 				size = new Size(w, h);

@@ -5,6 +5,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Xml;
 using MindFusion.Scheduling.WinForms;
 
@@ -29,22 +30,22 @@ namespace MindFusion.Scheduling
 	/// <summary>A list that raises Changed when it is altered; Contains also takes an Id.</summary>
 	public class ScheduleList<T> : IEnumerable<T> where T : class
 	{
-		protected readonly List<T> _list = new List<T>();
+		readonly List<T> _list = new List<T>();
 		public event EventHandler Changed;
 
 		public int Count { get { return _list.Count; } }
 		public T this[int index] { get { return _list[index]; } }
-		public virtual void Add(T value) { _list.Add(value); OnChanged(); }
-		public virtual void Remove(T value) { if (_list.Remove(value)) OnChanged(); }
+		public void Add(T value) { _list.Add(value); OnChanged(); }
+		public void Remove(T value) { if (_list.Remove(value)) OnChanged(); }
 		public void RemoveAt(int index) { Remove(_list[index]); }
-		public virtual void Clear() { _list.Clear(); OnChanged(); }
+		public void Clear() { _list.Clear(); OnChanged(); }
 		public bool Contains(T value) { return _list.Contains(value); }
 		public int IndexOf(T value) { return _list.IndexOf(value); }
 		public bool Contains(string id) { return Find(id) != null; }
 		public T Find(string id) { return _list.Find(x => IdOf(x) == id); }
 		public IEnumerator<T> GetEnumerator() { return _list.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return _list.GetEnumerator(); }
-		protected void OnChanged() { if (Changed != null) Changed(this, EventArgs.Empty); }
+		void OnChanged() { if (Changed != null) Changed(this, EventArgs.Empty); }
 
 		static string IdOf(T x)
 		{
@@ -237,10 +238,7 @@ namespace MindFusion.Scheduling
 		}
 	}
 
-	public class Appointment : Item
-	{
-		public Appointment() { }
-	}
+	public class Appointment : Item { }
 
 	/// <summary>Holds the items, contacts, locations and tasks, and saves and loads them.</summary>
 	public class Schedule
@@ -288,12 +286,10 @@ namespace MindFusion.Scheduling
 				using (BinaryWriter w = new BinaryWriter(File.Create(path)))
 				{
 					w.Write("schedule");
-					foreach (IEnumerable list in new IEnumerable[] { Contacts, Locations, Tasks })
+					foreach (IEnumerable<Resource> list in new IEnumerable<Resource>[] { Contacts, Locations, Tasks })
 					{
-						List<Resource> items = new List<Resource>();
-						foreach (Resource r in list) items.Add(r);
-						w.Write(items.Count);
-						foreach (Resource r in items)
+						w.Write(list.Count());
+						foreach (Resource r in list)
 						{
 							w.Write(r.Id);
 							foreach (string f in r.Fields) w.Write(f ?? "");
@@ -358,12 +354,11 @@ namespace MindFusion.Scheduling
 					{
 						for (int n = r.ReadInt32(); n > 0; n--)
 						{
-							Resource res = kind == 0 ? new Contact() : kind == 1 ? (Resource)new Location() : new Task();
+							Resource res = AddResource(kind);
 							res.Id = r.ReadString();
 							string[] fields = new string[res.Fields.Length];
 							for (int i = 0; i < fields.Length; i++) fields[i] = r.ReadString();
 							res.Fields = fields;
-							AddResource(res);
 						}
 					}
 					for (int n = r.ReadInt32(); n > 0; n--)
@@ -386,14 +381,13 @@ namespace MindFusion.Scheduling
 					if (empty) continue;
 					while (r.NodeType == XmlNodeType.Element)
 					{
-						Resource res = kind == 0 ? new Contact() : kind == 1 ? (Resource)new Location() : new Task();
+						Resource res = AddResource(kind);
 						res.Id = r.GetAttribute("id");
 						r.ReadStartElement();
 						string[] fields = new string[res.Fields.Length];
 						for (int i = 0; i < fields.Length; i++) fields[i] = r.ReadElementString("field");
 						res.Fields = fields;
 						r.ReadEndElement();
-						AddResource(res);
 					}
 					r.ReadEndElement();
 				}
@@ -414,11 +408,14 @@ namespace MindFusion.Scheduling
 			}
 		}
 
-		void AddResource(Resource res)
+		/// <summary>Adds a new contact (kind 0), location (1) or task (2), in the order the files keep them.</summary>
+		Resource AddResource(int kind)
 		{
-			if (res is Contact) Contacts.Add((Contact)res);
-			else if (res is Location) Locations.Add((Location)res);
-			else Tasks.Add((Task)res);
+			if (kind == 0) { Contact c = new Contact(); Contacts.Add(c); return c; }
+			if (kind == 1) { Location l = new Location(); Locations.Add(l); return l; }
+			Task t = new Task();
+			Tasks.Add(t);
+			return t;
 		}
 
 		static Item CreateItem(string elementName)
