@@ -385,7 +385,7 @@ namespace MindFusion.Scheduling.WinForms
 			using (Pen p = new Pen(color.IsEmpty ? Color.DarkGray : color)) _g.DrawRectangle(p, r.X, r.Y, r.Width - 1, r.Height - 1);
 		}
 
-		void Text(string text, Font font, Color color, Rectangle r, ContentAlignment align)
+		void DrawText(string text, Font font, Color color, Rectangle r, ContentAlignment align)
 		{
 			StringFormat f = new StringFormat { Trimming = StringTrimming.EllipsisCharacter };
 			int col = (int)Math.Log((int)align, 2) % 4, row = (int)Math.Log((int)align, 2) / 4;
@@ -397,11 +397,33 @@ namespace MindFusion.Scheduling.WinForms
 
 		void Header(string text, Rectangle r, Style style, CustomDrawElements element, int index, DateTime date)
 		{
-			if (style != null && style.HeaderBrush != null) FillBrush(style.HeaderBrush, HeaderColor, r);
-			else FillBrush(null, HeaderColor, r);
+			FillBrush(null, HeaderColor, r);
 			Frame(r, Color.Gray);
-			Text(text, style == null ? null : style.HeaderFont, style == null ? Color.Empty : style.HeaderTextColor, r, ContentAlignment.MiddleCenter);
+			HeaderShadow(r);
+			DrawText(text, style == null ? null : style.HeaderFont, style == null ? Color.Empty : style.HeaderTextColor, r, ContentAlignment.MiddleCenter);
 			RaiseDraw(element, index, r, style, date, 0, 0);
+		}
+
+		/// <summary>A darker band along a header's bottom and right edges where the view's HeaderShadowStyle asks for one.</summary>
+		void HeaderShadow(Rectangle r)
+		{
+			ShadowStyle shadow = _view == CalendarView.SingleMonth ? MonthSettings.HeaderShadowStyle : _view == CalendarView.DayRange ? DayRangeSettings.HeaderShadowStyle
+				: _view == CalendarView.WeekRange ? WeekRangeSettings.HeaderShadowStyle : _view == CalendarView.Timetable ? TimetableSettings.HeaderShadowStyle : ShadowStyle.None;
+			if (shadow == ShadowStyle.None) return;
+			using (System.Drawing.SolidBrush b = new System.Drawing.SolidBrush(Color.FromArgb(90, Color.Black)))
+			{
+				_g.FillRectangle(b, r.X + 2, r.Bottom - 3, r.Width - 2, 3);
+				_g.FillRectangle(b, r.Right - 3, r.Y + 2, 3, r.Height - 5);
+			}
+		}
+
+		/// <summary>A day's column in the week range: its place in the week, or with grouped weekends one column per weekday and the last for Saturday and Sunday.</summary>
+		int WeekColumn(DayOfWeek day)
+		{
+			int first = (int)Format.FirstDayOfWeek, place = ((int)day - first + 7) % 7;
+			if (!WeekRangeSettings.GroupWeekends) return place;
+			if (day == DayOfWeek.Saturday || day == DayOfWeek.Sunday) return 5;
+			return place - ((6 - first + 7) % 7 < place ? 1 : 0) - ((7 - first) % 7 < place ? 1 : 0);
 		}
 
 		void RaiseDraw(CustomDrawElements element, int index, Rectangle r, Style style, DateTime date, int startMinute, int endMinute)
@@ -421,7 +443,7 @@ namespace MindFusion.Scheduling.WinForms
 			{
 				ControlPaint.DrawButton(_g, r, ButtonState.Normal);
 			}
-			Text(text, null, Color.Black, r, ContentAlignment.MiddleCenter);
+			DrawText(text, null, Color.Black, r, ContentAlignment.MiddleCenter);
 			_parts.Add(new Part { Kind = PartKind.Nav, Bounds = r, Step = step });
 		}
 
@@ -454,7 +476,7 @@ namespace MindFusion.Scheduling.WinForms
 					_g.DrawRectangle(p, r.X, r.Y, r.Width - 1, r.Height - 1);
 			Rectangle header = new Rectangle(r.X + 2, r.Y + 1, r.Width - 4, Math.Min(headerSize, r.Height));
 			if (listItems)
-				Text(headerText, style.HeaderFont, padding ? Color.Gray : style.HeaderTextColor, header, ContentAlignment.TopLeft);
+				DrawText(headerText, style.HeaderFont, padding ? Color.Gray : style.HeaderTextColor, header, ContentAlignment.TopLeft);
 			if (style.Image != null)
 				DrawAligned(style.Image, r, style.ImageAlignment);
 			if (listItems)
@@ -462,7 +484,7 @@ namespace MindFusion.Scheduling.WinForms
 				int y = r.Y + headerSize, h = Font.Height + 2;
 				foreach (Item item in ItemsOn(date))
 				{
-					if (y + h > r.Bottom) { Text("...", null, Color.Gray, new Rectangle(r.Right - 16, r.Bottom - h, 14, h), ContentAlignment.BottomRight); break; }
+					if (y + h > r.Bottom) { DrawText("...", null, Color.Gray, new Rectangle(r.Right - 16, r.Bottom - h, 14, h), ContentAlignment.BottomRight); break; }
 					string time = item.AllDayEvent ? "" : item.StartTime.ToShortTimeString() + " ";
 					DrawItem(item, new Rectangle(r.X + 2, y, r.Width - 4, h), time + item.HeaderText);
 					y += h + 1;
@@ -472,7 +494,7 @@ namespace MindFusion.Scheduling.WinForms
 			{
 				// A small cell (the month range) shows its day number in a font that fits, bold when it has items.
 				using (Font small = SmallFont(r.Height, r.Width, ItemsOn(date).Count > 0 ? FontStyle.Bold : FontStyle.Regular))
-					Text(headerText, small, style.HeaderTextColor, r, ContentAlignment.MiddleCenter);
+					DrawText(headerText, small, style.HeaderTextColor, r, ContentAlignment.MiddleCenter);
 			}
 			RaiseDraw(CustomDrawElements.Cell, index, r, style, date, 0, 1440);
 			_parts.Add(new Part { Kind = PartKind.Cell, Bounds = r, Start = date.Date, End = date.Date.AddDays(1) });
@@ -504,7 +526,7 @@ namespace MindFusion.Scheduling.WinForms
 			Frame(r, selected ? Color.Black : style.BorderColorDark.IsEmpty ? Color.Gray : style.BorderColorDark);
 			if (selected)
 				Frame(Rectangle.Inflate(r, -1, -1), Color.Black);
-			Text(text, style.Font, style.TextColor, new Rectangle(r.X + 5, r.Y + 1, r.Width - 6, r.Height - 2), ContentAlignment.TopLeft);
+			DrawText(text, style.Font, style.TextColor, new Rectangle(r.X + 5, r.Y + 1, r.Width - 6, r.Height - 2), ContentAlignment.TopLeft);
 			RaiseDraw(CustomDrawElements.Items, _schedule.Items.IndexOf(master), r, style, item.StartTime.Date, 0, 0);
 			_itemParts.Add(new ItemPart { Item = item, Bounds = r });
 		}
@@ -587,7 +609,7 @@ namespace MindFusion.Scheduling.WinForms
 						int h = Math.Min(16, box.Height / 8);
 						using (Font small = SmallFont(h, cw, FontStyle.Regular))
 							for (int i = 0; i < 7; i++)
-								Text(DayName(((int)f.FirstDayOfWeek + i) % 7, true), small, Color.Gray, new Rectangle(box.X + (int)(i * cw), top, (int)cw, h), ContentAlignment.MiddleCenter);
+								DrawText(DayName(((int)f.FirstDayOfWeek + i) % 7, true), small, Color.Gray, new Rectangle(box.X + (int)(i * cw), top, (int)cw, h), ContentAlignment.MiddleCenter);
 						top += h;
 					}
 					float rh = (box.Bottom - top) / 6f;
@@ -641,12 +663,13 @@ namespace MindFusion.Scheduling.WinForms
 			float cw = b.Width / (float)columns;
 			if (wr.ShowDayOfWeek)
 			{
-				for (int i = 0; i < columns; i++)
+				for (int i = 0; i < 7; i++)
 				{
-					int day = ((int)f.FirstDayOfWeek + i) % 7;
-					string name = DayName(day, false);
-					if (wr.GroupWeekends && i == 5) name = DayName(6, false) + "/" + DayName(0, false);
-					Header(name, new Rectangle(b.X + (int)(i * cw), top, (int)((i + 1) * cw) - (int)(i * cw), wr.DayNamesHeaderHeight), wr.Style, CustomDrawElements.WeekHeader, i, first.AddDays(i));
+					DayOfWeek day = first.AddDays(i).DayOfWeek;
+					int col = WeekColumn(day);
+					if (wr.GroupWeekends && day == DayOfWeek.Sunday) continue;
+					string name = wr.GroupWeekends && col == 5 ? DayName(6, false) + "/" + DayName(0, false) : DayName((int)day, false);
+					Header(name, new Rectangle(b.X + (int)(col * cw), top, (int)((col + 1) * cw) - (int)(col * cw), wr.DayNamesHeaderHeight), wr.Style, CustomDrawElements.WeekHeader, col, first.AddDays(i));
 				}
 				top += wr.DayNamesHeaderHeight;
 			}
@@ -658,15 +681,12 @@ namespace MindFusion.Scheduling.WinForms
 				for (int i = 0; i < 7; i++)
 				{
 					DateTime date = first.AddDays((row + scroll) * 7 + i);
-					int col = i, cy = y, ch = h;
-					if (wr.GroupWeekends && (date.DayOfWeek == DayOfWeek.Saturday || date.DayOfWeek == DayOfWeek.Sunday))
+					int col = WeekColumn(date.DayOfWeek), cy = y, ch = h;
+					if (wr.GroupWeekends && col == 5)
 					{
-						col = 5;
 						ch = h / 2;
 						if (date.DayOfWeek == DayOfWeek.Sunday) { cy = y + h / 2; ch = h - h / 2; }
 					}
-					else if (wr.GroupWeekends && i > 5)
-						col = 5;
 					Rectangle r = new Rectangle(b.X + (int)(col * cw), cy, (int)((col + 1) * cw) - (int)(col * cw), ch);
 					bool outside = date < wr.StartDate.Date || date > wr.EndDate.Date;
 					string text = date.Day == 1 || (row == 0 && i == 0) ? date.ToString("MMM d", f) : date.Day.ToString();
@@ -738,7 +758,7 @@ namespace MindFusion.Scheduling.WinForms
 					FillBrush(ts.TimelineStyle.Brush, HeaderColor, r);
 					int hour = (start / 60 + (zone == 1 ? ts.SecondTimeZoneOffset : 0) + 24) % 24;
 					if (start % 60 == 0 || i == 0)
-						Text(new DateTime(2000, 1, 1, hour, start % 60, 0).ToString(f.ShortTimePattern, f), null, ts.TimelineStyle.TextColor, r, ContentAlignment.TopRight);
+						DrawText(new DateTime(2000, 1, 1, hour, start % 60, 0).ToString(f.ShortTimePattern, f), null, ts.TimelineStyle.TextColor, r, ContentAlignment.TopRight);
 					using (Pen p = new Pen(Color.Gray)) _g.DrawLine(p, r.X + r.Width / 2, r.Bottom - 1, r.Right, r.Bottom - 1);
 					if (zone == 0)
 					{
@@ -762,9 +782,10 @@ namespace MindFusion.Scheduling.WinForms
 				if (c % perDate == 0)
 				{
 					Rectangle header = new Rectangle(x, b.Y, (int)(perDate * cw), ts.MainHeaderHeight);
-					FillBrush(ts.DayHeaderBrush ?? ts.Style.HeaderBrush, HeaderColor, header);
+					FillBrush(ts.DayHeaderBrush, HeaderColor, header);
 					Frame(header, Color.Gray);
-					Text(date.ToString(f.LongDatePattern, f), ts.Style.HeaderFont, ts.Style.HeaderTextColor, header, ContentAlignment.MiddleCenter);
+					HeaderShadow(header);
+					DrawText(date.ToString(f.LongDatePattern, f), ts.Style.HeaderFont, ts.Style.HeaderTextColor, header, ContentAlignment.MiddleCenter);
 					RaiseDraw(CustomDrawElements.TimetableColumnHeader, ci / perDate, header, ts.Style, date, 0, 1440);
 				}
 				List<Item> dayItems = ItemsOn(date);
@@ -772,7 +793,7 @@ namespace MindFusion.Scheduling.WinForms
 				FillBrush(null, Color.FromArgb(245, 245, 245), sub);
 				Frame(sub, Color.Silver);
 				if (group != null)
-					Text(GroupName(group), null, Color.Black, sub, ContentAlignment.MiddleCenter);
+					DrawText(GroupName(group), null, Color.Black, sub, ContentAlignment.MiddleCenter);
 				else if (sub.Height > 4)
 				{
 					int ax = sub.X + 1;
@@ -1082,7 +1103,7 @@ namespace MindFusion.Scheduling.WinForms
 		protected override void OnKeyPress(KeyPressEventArgs e)
 		{
 			base.OnKeyPress(e);
-			if (!AllowInplaceEdit || Selection.IsEmpty || char.IsControl(e.KeyChar) || _editBox != null)
+			if (!AllowInplaceEdit || Selection.StartDate == DateTime.MinValue || char.IsControl(e.KeyChar) || _editBox != null)
 				return;
 			Rectangle bounds = Rectangle.Empty;
 			foreach (Part part in _parts)

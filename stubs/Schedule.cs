@@ -9,13 +9,11 @@ using System.Linq;
 using System.Xml;
 using MindFusion.Scheduling.WinForms;
 
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Samples.Tests")]
-
 namespace MindFusion.Scheduling
 {
 	public enum ContentType { Xml, Native }
 	public enum RecurrenceState { NotRecurring, NotOccurrence = NotRecurring, Master, Occurrence, Exception }
-	public enum ReminderType { Sound, Audio = Sound, Message }
+	public enum ReminderType { Sound, Audio = Sound }
 	public enum TaskStatus { NotStarted, InProgress, Completed, Waiting, Deferred }
 	public enum TaskPriority { Low, Normal, High }
 	public enum ShadowStyle { None, Soft, Interior }
@@ -42,7 +40,7 @@ namespace MindFusion.Scheduling
 		public bool Contains(T value) { return _list.Contains(value); }
 		public int IndexOf(T value) { return _list.IndexOf(value); }
 		public bool Contains(string id) { return Find(id) != null; }
-		public T Find(string id) { return _list.Find(x => IdOf(x) == id); }
+		internal T Find(string id) { return _list.Find(x => IdOf(x) == id); }
 		public IEnumerator<T> GetEnumerator() { return _list.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return _list.GetEnumerator(); }
 		void OnChanged() { if (Changed != null) Changed(this, EventArgs.Empty); }

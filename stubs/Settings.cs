@@ -106,7 +106,6 @@ namespace MindFusion.Scheduling.WinForms
 			Brush = ParseBrush(at(9));
 			HeaderFont = ParseFont(at(10));
 			HeaderTextColor = ParseColor(at(11));
-			HeaderBrush = ParseBrush(at(16));
 		}
 
 		static Font ParseFont(string s)
@@ -137,7 +136,6 @@ namespace MindFusion.Scheduling.WinForms
 		public MindFusion.Drawing.Brush Brush { get; set; }
 		public Font HeaderFont { get; set; }
 		public Color HeaderTextColor { get; set; }
-		public MindFusion.Drawing.Brush HeaderBrush { get; set; }
 		public Image Image { get; set; }
 		public ImageAlignment ImageAlignment { get; set; }
 
@@ -176,7 +174,6 @@ namespace MindFusion.Scheduling.WinForms
 
 		public DateTime StartDate { get; private set; }
 		public DateTime EndDate { get; private set; }
-		public bool IsEmpty { get; private set; } = true;
 		public Style SelectedElementsStyle { get; set; } = new Style();
 		public event EventHandler Changed;
 
@@ -185,14 +182,13 @@ namespace MindFusion.Scheduling.WinForms
 			if (end < start) { DateTime t = start; start = end; end = t; }
 			StartDate = start;
 			EndDate = end;
-			IsEmpty = false;
 			if (Changed != null) Changed(this, EventArgs.Empty);
 			_owner.Invalidate();
 		}
 
 		public bool Contains(DateTime date)
 		{
-			if (IsEmpty) return false;
+			if (StartDate == DateTime.MinValue) return false;
 			if (_owner.CurrentView != CalendarView.Timetable)
 				return date.Date >= StartDate.Date && date.Date <= EndDate.Date;
 			return date >= StartDate && (date < EndDate || date == StartDate);

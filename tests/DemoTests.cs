@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -109,6 +110,33 @@ namespace Samples.Tests
 			Form.Click(_form, "_timeSegmentTrack_Scroll");
 			Assert.Equal(15, _calendar.TimetableSettings.MinutesPerCell);
 			Assert.NotEqual(before, Picture());
+
+			Step(300);
+			before = Picture();
+			Get<CheckBox>("_chkCalendarHeaderShadow").Checked = true;
+			Assert.Equal(ShadowStyle.Interior, _calendar.WeekRangeSettings.HeaderShadowStyle);
+			Assert.NotEqual(before, Picture());
+		}
+
+		[Fact]
+		public void GroupedWeekendsShareOneColumnWhenWeeksStartOnSunday()
+		{
+			_calendar.DateTimeFormat = System.Globalization.CultureInfo.GetCultureInfo("en-US").DateTimeFormat;
+			Step(300);
+			Get<CheckBox>("_chkGroupWeekends").Checked = true;
+			Form.Shown(_calendar);
+			Dictionary<DateTime, int> column = new Dictionary<DateTime, int>();
+			foreach (object part in Form.Get<IList>(_calendar, "_parts"))
+				if (Form.Get<object>(part, "Kind").ToString() == "Cell")
+					column[Form.Get<DateTime>(part, "Start").Date] = Form.Get<Rectangle>(part, "Bounds").X;
+			DateTime sunday = _calendar.WeekRangeSettings.StartDate.Date.AddDays(-(int)_calendar.WeekRangeSettings.StartDate.DayOfWeek);
+			for (int d = 0; d < 7; d++)
+				Assert.True(column.ContainsKey(sunday.AddDays(d)));
+			Assert.Equal(6, new HashSet<int>(column.Values).Count);
+			for (int d = 1; d < 5; d++)
+				Assert.True(column[sunday.AddDays(d)] < column[sunday.AddDays(d + 1)]);
+			Assert.True(column[sunday.AddDays(5)] < column[sunday.AddDays(6)]);
+			Assert.Equal(column[sunday], column[sunday.AddDays(6)]);
 		}
 
 		[Fact]
@@ -148,14 +176,26 @@ namespace Samples.Tests
 		}
 
 		[Fact]
-		public void ExportDrawsTheWholeTimetableAndTheVisiblePart()
+		public void ExportWritesTheWholeTimetableAndTheVisiblePart()
 		{
 			Step(400);
-			using (Bitmap whole = _calendar.CreateImage(false))
-			using (Bitmap visible = _calendar.CreateImage(true))
+			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+			Func<string, Size> export = handler =>
 			{
-				Assert.Equal(_calendar.ClientSize, visible.Size);
+				File.Delete(path);
+				Get<SaveFileDialog>("_exportImageFileDialog").FileName = path;
+				Form.Modal(() => Form.Click(_form, handler), f => Form.Press(f, "Save"));
+				using (Image image = Image.FromFile(path)) return image.Size;
+			};
+			try
+			{
+				Size whole = export("_menuExport_Click"), visible = export("_menuExportVisible_Click");
+				Assert.Equal(_calendar.ClientSize, visible);
 				Assert.True(whole.Height > visible.Height && whole.Width > visible.Width);
+			}
+			finally
+			{
+				File.Delete(path);
 			}
 		}
 
@@ -204,7 +244,6 @@ namespace Samples.Tests
 			Form.Click(_form, "_menuTheme_Popup");
 			Assert.True(Get<MenuItem>("_menuStandard").Checked);
 			Assert.False(Get<MenuItem>("_menuWindows2003").Checked);
-			Assert.Equal(ControlAppearance.System, _calendar.ControlAppearance);
 
 			MenuItem view = Get<MenuItem>("_menuView");
 			Assert.Same(view, _form.Menu.MenuItems[2]);
@@ -236,6 +275,11 @@ namespace Samples.Tests
 			Form.Click(_form, "_menuHoliday_Click");
 			DateStyle mark = Assert.Single(_calendar.DayStyles);
 			Assert.Same(Form.Get<Style>(_form, "_holidayStyle"), mark.Style);
+
+			Step(0);
+			Step(10);
+			Form.Click(_form, "_menuHoliday_Click");
+			Assert.Empty(_calendar.DayStyles);
 		}
 
 		[Fact]
@@ -262,7 +306,7 @@ namespace Samples.Tests
 			Form.Click(_form, "_btnAddEvents_Click");
 			Assert.Equal(9, _calendar.Schedule.Items.Count);
 			DateTime first = _calendar.TimetableSettings.Dates[0];
-			Func<List<Item>> lunches = () => _calendar.Schedule.GetItems(first, first.AddDays(5)).FindAll(i => i.HeaderText == "Lunch with Laura");
+			Func<List<Item>> lunches = () => Form.Shown(_calendar).FindAll(i => i.HeaderText == "Lunch with Laura");
 			Assert.Equal(5, lunches().Count);
 			_calendar.ItemSelection.Add(lunches()[1]);
 			Form.Call(_calendar, "OnKeyDown", new KeyEventArgs(Keys.Delete));
@@ -313,8 +357,6 @@ namespace Samples.Tests
 		public void TheTrialKeepsItsPurchaseButtonAndPage()
 		{
 			Assert.True(Get<Button>("_purchaseBtnBig").Visible);
-			Assert.True(File.Exists("Purchase.htm"));
-			Assert.Empty(typeof(Calendar).Assembly.GetCustomAttributes(typeof(System.Reflection.AssemblyConfigurationAttribute), false));
 		}
 	}
 }

@@ -1,8 +1,12 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using MindFusion.Scheduling;
+using MindFusion.Scheduling.WinForms;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -107,6 +111,19 @@ namespace Samples.Tests
 					controls.Push(child);
 			}
 			throw new ArgumentException("no button " + word);
+		}
+
+		/// <summary>The items that the calendar draws, each once, with every row and column of its view laid out.</summary>
+		public static List<Item> Shown(Calendar calendar)
+		{
+			using (Bitmap image = new Bitmap(1000, 2000))
+			using (Graphics g = Graphics.FromImage(image))
+				Call(calendar, "Render", g, new Rectangle(0, 0, 1000, 2000), true);
+			List<Item> items = new List<Item>();
+			foreach (object part in Get<IList>(calendar, "_itemParts"))
+				if (!items.Contains(Get<Item>(part, "Item")))
+					items.Add(Get<Item>(part, "Item"));
+			return items;
 		}
 
 		/// <summary>Types into a calendar as a user does: a key opens the in-place box, Enter closes it.</summary>

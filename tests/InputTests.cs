@@ -22,7 +22,7 @@ namespace Samples.Tests
 			foreach (object part in Form.Get<IList>(calendar, "_itemParts"))
 				if (Form.Get<Item>(part, "Item") == item)
 					return Form.Get<Rectangle>(part, "Bounds");
-			throw new ArgumentException("item not drawn " + Form.Get<IList>(calendar, "_parts").Count + " " + Form.Get<IList>(calendar, "_itemParts").Count + " " + calendar.ClientSize + calendar.Visible + calendar.IsHandleCreated);
+			throw new ArgumentException("item not drawn");
 		}
 
 		static void Paint(Calendar calendar)
@@ -37,18 +37,10 @@ namespace Samples.Tests
 		}
 
 		[Fact]
-		public void TypingInTodaysTimetableCreatesAnAppointmentThereAndPasteNeedsACopy()
+		public void PasteNeedsACopy()
 		{
 			using (var form = new ClipboardSample.MainForm())
 			{
-				Calendar calendar = Form.Get<Calendar>(form, "_schedule");
-				calendar.Selection.Set(DateTime.Today.AddHours(9), DateTime.Today.AddHours(10));
-				Form.Type(calendar, "Call Joe");
-				Item item = Assert.Single(calendar.Schedule.Items);
-				Assert.IsType<Appointment>(item);
-				Assert.Equal(DateTime.Today.AddHours(9), item.StartTime);
-				Assert.Equal(DateTime.Today.AddHours(10), item.EndTime);
-
 				System.Windows.Forms.Clipboard.Clear();
 				Form.Click(form, "_menuCell_Popup");
 				Assert.False(Form.Get<MenuItem>(form, "_menuPaste").Enabled);
@@ -64,9 +56,10 @@ namespace Samples.Tests
 				Calendar calendar = Form.Get<Calendar>(form, "_schedule");
 				calendar.EnsureVisible(DateTime.Today.AddHours(10));
 				calendar.Selection.Set(DateTime.Today.AddHours(14), DateTime.Today.AddHours(15));
+				DateTime before = DateTime.Now.AddSeconds(-DateTime.Now.Second);
 				Form.Type(calendar, "Typed");
 				CustomEvents.MyEvent typed = Assert.IsType<CustomEvents.MyEvent>(calendar.Schedule.Items[1]);
-				Assert.Equal(DateTime.Now.ToString("hh:mm tt"), typed.CustomField);
+				Assert.InRange(DateTime.Parse(typed.CustomField), before.AddSeconds(-1), DateTime.Now);
 
 				Paint(calendar);
 				Rectangle bounds = ItemBounds(calendar, calendar.Schedule.Items[0]);

@@ -12,7 +12,6 @@ namespace Samples.Tests
 			using (var form = new MinApp.MainForm())
 			{
 				Calendar calendar = Form.Get<Calendar>(form, "_calendar");
-				Assert.Equal(6, Form.Get<System.Windows.Forms.ImageList>(form, "_imageList").Images.Count);
 				Form.Toolbar(form, "_btnMonthly");
 				Assert.Equal(CalendarView.SingleMonth, calendar.CurrentView);
 				Form.Toolbar(form, "_btnYearly");

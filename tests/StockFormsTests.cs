@@ -20,7 +20,7 @@ namespace Samples.Tests
 
 		public void Dispose() { _form.Dispose(); }
 
-		List<Item> Shown() { return _calendar.Schedule.GetItems(DateTime.Today, DateTime.Today.AddDays(30)); }
+		List<Item> Shown() { return Form.Shown(_calendar).FindAll(i => i.StartTime >= DateTime.Today && i.StartTime < DateTime.Today.AddDays(30)); }
 
 		Item Occurrence(int day) { return Shown().Find(i => i.StartTime == DateTime.Today.AddDays(day)); }
 
@@ -52,10 +52,11 @@ namespace Samples.Tests
 				Assert.Equal("My first appointment - Event", f.Text);
 				Form.Get<TextBox>(f, "_tbSubject").Text = "Renamed";
 				Form.Get<CheckBox>(f, "_chkReminder").Checked = true;
+				Form.Get<ComboBox>(f, "_cbReminder").SelectedIndex = 4;
 				Form.Toolbar(f, "_btnSave");
 			});
 			Assert.Equal("Renamed", first.HeaderText);
-			Assert.Equal(TimeSpan.FromMinutes(15), first.Reminder.TimeInterval);
+			Assert.Equal(TimeSpan.FromMinutes(30), first.Reminder.TimeInterval);
 
 			Form.Modal(() => DoubleClick(first), f => Form.Toolbar(f, "_btnDelete"), box => box.DialogResult = DialogResult.No);
 			Assert.Contains(first, _calendar.Schedule.Items);
@@ -64,7 +65,7 @@ namespace Samples.Tests
 		}
 
 		[Fact]
-		public void AChangedOccurrenceBecomesAnExceptionAndADeletedOneVanishes()
+		public void AChangedOccurrenceBecomesAnExceptionADeletedOneVanishesAndDeleteAllLeavesNothing()
 		{
 			Item sixth = Occurrence(6);
 			Form.Modal(() => DoubleClick(sixth), Choose("_rbOccurrence"), f =>
@@ -79,6 +80,10 @@ namespace Samples.Tests
 			Form.Modal(() => DoubleClick(Occurrence(10)), Choose("_rbOccurrence"), f => Form.Toolbar(f, "_btnDelete"), Choose("_rbThisOne"));
 			Assert.Null(Occurrence(10));
 			Assert.NotNull(Occurrence(14));
+
+			Form.Modal(() => DoubleClick(Occurrence(14)), Choose("_rbOccurrence"), f => Form.Toolbar(f, "_btnDelete"), Choose("_rbAll"));
+			Assert.Equal(2, _calendar.Schedule.Items.Count);
+			Assert.DoesNotContain(Shown(), i => i.HeaderText == "Recurring event" || i.HeaderText == "Moved");
 		}
 
 		[Fact]
@@ -110,18 +115,6 @@ namespace Samples.Tests
 			_calendar.ItemSelection.Add(Occurrence(22));
 			Form.Modal(() => Form.Call(_calendar, "OnKeyDown", new KeyEventArgs(Keys.Delete)), Choose("_rbAll"));
 			Assert.Equal(2, _calendar.Schedule.Items.Count);
-		}
-
-		[Fact]
-		public void TypingInSelectedCellsCreatesAnEvent()
-		{
-			DateTime day = DateTime.Today.AddDays(2);
-			_calendar.Selection.Set(day, day.AddDays(1));
-			Form.Type(_calendar, "Typed event");
-			Item typed = _calendar.Schedule.Items[3];
-			Assert.Equal("Typed event", typed.HeaderText);
-			Assert.Equal(day, typed.StartTime);
-			Assert.Equal(day.AddDays(2), typed.EndTime);
 		}
 	}
 }

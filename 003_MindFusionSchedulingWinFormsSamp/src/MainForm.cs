@@ -2224,16 +2224,19 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
         if (tag == 10)
         {
           // The holiday and birthday styles are cloned from the current day style each time the
-          // step is entered, so they follow the active theme. The date click menu relies on these
-          // being set before it is used.
+          // step is entered, so they follow the active theme. They keep the images of the first
+          // visit, by which the marks made on any visit are recognised. The date click menu
+          // relies on these being set before it is used.
+          Image holidayImage = _holidayStyle != null ? _holidayStyle.Image : Resource.GetObject("Image40") as Image;
           _holidayStyle = _calendar.DaySettings.Style.Clone() as Style;
           _holidayStyle.BorderWidth = 1;
-          _holidayStyle.Image = Resource.GetObject("Image40") as Image;
+          _holidayStyle.Image = holidayImage;
           _holidayStyle.ImageAlignment = MindFusion.Drawing.ImageAlignment.MiddleRight;
 
+          Image birthdayImage = _birthdayStyle != null ? _birthdayStyle.Image : Resource.GetObject("Image12") as Image;
           _birthdayStyle = _calendar.DaySettings.Style.Clone() as Style;
           _birthdayStyle.BorderWidth = 1;
-          _birthdayStyle.Image = Resource.GetObject("Image12") as Image;
+          _birthdayStyle.Image = birthdayImage;
           _birthdayStyle.ImageAlignment = MindFusion.Drawing.ImageAlignment.MiddleRight;
         }
       }

@@ -577,9 +577,13 @@ namespace MindFusion.Scheduling.WinForms
 
 				form.SetRecurrence(_recurrence);
 
-				// With no pattern yet, the recurrence dialog starts from the times in this form's
-				// fields, which a new appointment (no _appointment yet) has too.
-				if(_recurrence == null)
+				// With no pattern yet, the recurrence dialog starts from the appointment's current
+				// times; a new appointment (no _appointment yet) starts from this form's fields.
+				if(_recurrence == null && _appointment != null)
+				{
+					form.SetDates(_appointment.StartTime, _appointment.EndTime);
+				}
+				else if(_recurrence == null)
 				{
 					form.SetDates(_tbStartDate.Value.Date + _tbStartTime.Value.TimeOfDay, _tbEndDate.Value.Date + _tbEndTime.Value.TimeOfDay);
 				}

@@ -212,7 +212,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.StockForms
 										else
 										if (dform.DeleteSeries)
 										{
-											app.Recurrence = null;
+											_calendar.Schedule.Items.Remove(app.Recurrence.Master);
 											_calendar.Invalidate();
 										}
 									}
