@@ -19,11 +19,12 @@ namespace Samples.Tests
 				int found = 0;
 				// The entries point beside the running program, here the test host; the browser's own files are beside its assembly.
 				string host = Path.GetDirectoryName(Application.ExecutablePath) + Path.DirectorySeparatorChar;
+				string browser = Path.GetDirectoryName(new Uri(typeof(Browser.MainForm).Assembly.CodeBase).LocalPath);
 				Func<string, string> besideBrowser = path =>
 				{
 					Assert.StartsWith(host, path);
 					// Run and Open Project hand these paths on; Mono reads the backslashes as separators.
-					return Path.Combine(Path.GetDirectoryName(new Uri(typeof(Browser.MainForm).Assembly.CodeBase).LocalPath), path.Substring(host.Length).Replace('\\', '/'));
+					return Path.Combine(browser, path.Substring(host.Length).Replace('\\', '/'));
 				};
 				foreach (Browser.ListEntry entry in list.Items)
 				{

@@ -133,9 +133,8 @@ namespace Samples.Tests
 			for (int d = 0; d < 7; d++)
 				Assert.True(column.ContainsKey(sunday.AddDays(d)));
 			Assert.Equal(6, new HashSet<int>(column.Values).Count);
-			for (int d = 1; d < 5; d++)
+			for (int d = 1; d < 6; d++)
 				Assert.True(column[sunday.AddDays(d)] < column[sunday.AddDays(d + 1)]);
-			Assert.True(column[sunday.AddDays(5)] < column[sunday.AddDays(6)]);
 			Assert.Equal(column[sunday], column[sunday.AddDays(6)]);
 		}
 

@@ -121,8 +121,11 @@ namespace Samples.Tests
 				Call(calendar, "Render", g, new Rectangle(0, 0, 1000, 2000), true);
 			List<Item> items = new List<Item>();
 			foreach (object part in Get<IList>(calendar, "_itemParts"))
-				if (!items.Contains(Get<Item>(part, "Item")))
-					items.Add(Get<Item>(part, "Item"));
+			{
+				Item item = Get<Item>(part, "Item");
+				if (!items.Contains(item))
+					items.Add(item);
+			}
 			return items;
 		}
 
