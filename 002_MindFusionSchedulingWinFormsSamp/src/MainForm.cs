@@ -305,7 +305,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CustomEvents
 				e.Graphics.DrawRectangle(Pens.Black, rc);
 
 				// draw the custom event text
-				e.Graphics.DrawString(custom, font, Brushes.Black, rc.X, rc.Y);
+				e.Graphics.DrawString(custom, font, Brushes.Black, rc);
 			}
 		}
 	}

@@ -177,6 +177,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
 					li.Tag = dlg.Appointment;
 					_list.Items.Add(li);
 				}
+				dlg.Dispose();
 			}
 			else if (e.Button == _btnRemove)
 			{
@@ -204,6 +205,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
 				_list.SelectedItems[0].SubItems[1].Text = appt.StartTime.ToShortDateString();
 				_list.SelectedItems[0].SubItems[2].Text = appt.EndTime.ToShortDateString();
 			}
+			dlg.Dispose();
 		}
 	}
 }

@@ -161,6 +161,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
 					i.Tag = contact;
 					_list.Items.Add(i);
 				}
+				dlg.Dispose();
 			}
 			else if (e.Button == _btnRemove)
 			{
@@ -200,6 +201,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
 				// change.
 				li.Text = string.Format("{0}, {1}", contact.LastName, contact.FirstName);
 			}
+			dlg.Dispose();
 		}
 	}
 }

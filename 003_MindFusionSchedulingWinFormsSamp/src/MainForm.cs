@@ -1999,6 +1999,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
     {
       ContactsDialog cd = new ContactsDialog(_calendar);
       cd.ShowDialog();
+      cd.Dispose();
 
       _calendar.BeginInit();
       // Removes timetable contacts that the dialog deleted from the schedule. The index is
@@ -3344,6 +3345,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
         // The "as" cast gives null for items that are not Appointments.
         af.SetAppointment(e.Item as Appointment);
         af.ShowDialog(this);
+        af.Dispose();
         _calendar.Invalidate();
       }
     }

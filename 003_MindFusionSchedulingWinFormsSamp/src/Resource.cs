@@ -95,10 +95,10 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
             }
             
             string str = rs._manager.GetString(name, culture);
-            // Formatting only happens when arguments are given, so a resource text read without
-            // arguments keeps any braces as they are. For example, a text of "{0} items" with
-            // argument 3 gives "3 items".
-            if (args != null && args.Length > 0)
+            // Formatting only happens when the key is found and arguments are given, so a missing
+            // key gives null and a resource text read without arguments keeps any braces as they
+            // are. For example, a text of "{0} items" with argument 3 gives "3 items".
+            if (str != null && args != null && args.Length > 0)
             {
                 return string.Format(str, args);
             }

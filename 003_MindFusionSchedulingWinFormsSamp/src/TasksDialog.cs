@@ -149,6 +149,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
 					li.Tag = tf.Task;
 					_list.Items.Add( li );
 				}
+				tf.Dispose();
 			} 
 			else if (e.Button == this._btnRemove) 
 			{
@@ -179,6 +180,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
 				// the list.
 				_list.SelectedItems[0].Text = task.Subject;
 			}
+			tf.Dispose();
 		}
 	}
 }

@@ -561,9 +561,10 @@ namespace MindFusion.Scheduling.WinForms
 			_tbContents.Text = _task.Details;
 			_tbDueDate.Value = _task.DueDate;
 			_tbStartDate.Value = _task.StartDate;
-			_cbStatus.SelectedIndex = (int)_task.Status;
 			_cbPriority.SelectedIndex = (int)_task.Priority;
+			// Progress first: its handler changes the status, which then comes from the task.
 			_tbComplete.Value = (decimal)_task.Progress;
+			_cbStatus.SelectedIndex = (int)_task.Status;
 
 			// Only audio reminders are shown; for any other type the box stays unchecked, and
 			// saving then clears that reminder.

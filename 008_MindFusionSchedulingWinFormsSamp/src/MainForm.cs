@@ -162,6 +162,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.StockForms
 					form.SetAppointment(app);
 
 					DialogResult result = form.ShowDialog(this);
+					form.Dispose();
 					// OK needs only a repaint, and Abort is treated as a delete request. Any other
 					// result leaves the schedule unchanged.
 					switch(result)
@@ -193,6 +194,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.StockForms
 							form.SetAppointment(app);
 
 							DialogResult result = form.ShowDialog(this);
+							form.Dispose();
 							switch(result)
 							{
 								case DialogResult.OK:
@@ -216,6 +218,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.StockForms
 											_calendar.Invalidate();
 										}
 									}
+									dform.Dispose();
 									break;
 							}
 						}
@@ -228,6 +231,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.StockForms
 							form.SetAppointment(app.Recurrence.Master as Appointment);
 
 							DialogResult result = form.ShowDialog(this);
+							form.Dispose();
 							switch(result)
 							{
 								case DialogResult.OK:
@@ -240,6 +244,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.StockForms
 							}
 						}
 					}
+					qform.Dispose();
 				}
 			}
 		}
@@ -262,6 +267,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.StockForms
 					e.ConfirmAll = true;
 				}
 			}
+			form.Dispose();
 		}
 	}
 }
