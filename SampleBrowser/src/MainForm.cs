@@ -30,13 +30,12 @@ namespace MindFusion.Scheduling.WinForms.Samples.SampleBrowser
 			// For "Sync" this gives <exe dir>\Sync.exe.
 			string programPath = Path.Combine( dir, @"{1}.exe" );
 
-			string temp = programPath;
 			// The last argument is an index into _imageList. It does not follow list order, so
 			// each sample keeps its own thumbnail.
 			_list.Items.Add( new ListEntry(
 				"Calendar.NET Demo",
 				"This is a Planner.NET demonstration application that shows many of the component's features.",
-				string.Format(temp, "Demo", "Demo"),
+				string.Format(programPath, "Demo", "Demo"),
 				string.Format(projPath, "Demo", "Demo"),
 				2 ) );
             _list.Items.Add( new ListEntry(
@@ -260,7 +259,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.SampleBrowser
 
 			g.DrawImage( thumbnail, r.X, r.Y );
 
-			// 2. Draw titlebak.
+			// 2. Draw title.
 			r = bounds;
 			r.X += thumbnail.Width + 8;
 			r.Width -= thumbnail.Width + 8;

@@ -29,7 +29,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.SampleBrowser
 			if ( m.Msg == 0x0115 )
 			{
 				// Low-word of the wparam is SB_ENDSCROLL (8)?
-				if ( ((IntPtr)m.WParam).ToInt32() == 8 )
+				if ( m.WParam.ToInt32() == 8 )
 					OnEndScroll( EventArgs.Empty );
 				else
 					OnScroll( EventArgs.Empty );
