@@ -184,10 +184,10 @@ namespace MindFusion.Scheduling.WinForms.Samples.Clipboard
         private void _menuCopy_Click(object sender, System.EventArgs e)
         {
             MemoryStream ms = new MemoryStream();
-            BinaryWriter br = new BinaryWriter(ms);
-            _clickedItem.SaveTo(br, 
+            BinaryWriter bw = new BinaryWriter(ms);
+            _clickedItem.SaveTo(bw, 
                 new SerializationContext(_schedule.Schedule));
-            br.Close();
+            bw.Close();
 
             DataObject data = new DataObject(
                 new ItemData(_clickedItem.GetType().FullName, ms.GetBuffer()));
@@ -210,9 +210,6 @@ namespace MindFusion.Scheduling.WinForms.Samples.Clipboard
             // The clipboard may have changed, or been emptied, since the menu opened.
             if (data == null || !data.GetDataPresent(typeof(ItemData)))
                 return;
-
-            string[] formats = data.GetFormats();
-            object obj = data.GetData(formats[0]);
 
             ItemData item = data.GetData(typeof(ItemData)) as ItemData;
 
