@@ -56,18 +56,18 @@ namespace MindFusion.Scheduling.WinForms.Samples.StockForms
 
 			// Repeats every 4 days with no end, starting 6 days from today. Within the 30-day view
 			// that gives days 6, 10, 14 and so on up to 30.
-			Recurrence re1 = new Recurrence();
-			re1.Pattern = RecurrencePattern.Daily;
-			re1.DailyRecurrence = DailyRecurrence.DayPeriod;
-			re1.Days = 4;
-			re1.RecurrenceEnd = RecurrenceEnd.NoEnd;
-			re1.StartDate = today + TimeSpan.FromDays(6.0);
+			Recurrence recurrence = new Recurrence();
+			recurrence.Pattern = RecurrencePattern.Daily;
+			recurrence.DailyRecurrence = DailyRecurrence.DayPeriod;
+			recurrence.Days = 4;
+			recurrence.RecurrenceEnd = RecurrenceEnd.NoEnd;
+			recurrence.StartDate = today + TimeSpan.FromDays(6.0);
 
 			appointment = new Appointment();
 			appointment.HeaderText = "Recurring event";
 			appointment.StartTime = today;
 			appointment.EndTime = today;
-			appointment.Recurrence = re1;
+			appointment.Recurrence = recurrence;
 			_calendar.Schedule.Items.Add(appointment);
 		}
 
