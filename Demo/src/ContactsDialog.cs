@@ -157,9 +157,9 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
 					contact.Email = dlg.Email;
 					contact.Phone = dlg.Phone;
 					_calendar.Schedule.Contacts.Add(contact);
-					ListViewItem i = new ListViewItem(string.Format("{0}, {1}", contact.LastName, contact.FirstName));
-					i.Tag = contact;
-					_list.Items.Add(i);
+					ListViewItem li = new ListViewItem(string.Format("{0}, {1}", contact.LastName, contact.FirstName));
+					li.Tag = contact;
+					_list.Items.Add(li);
 				}
 				dlg.Dispose();
 			}

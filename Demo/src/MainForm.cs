@@ -314,7 +314,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
       _pnlEvents.Dock = DockStyle.Fill;
 
       // Grouping
-      _cbGroupBy.SelectedIndex = 0;
+      _cbGroupBy.SelectedIndex = (int)GroupType.None;
       _pnlGrouping.Dock = DockStyle.Fill;
 
       // Timeline embellishments
@@ -3024,10 +3024,10 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
             // would throw in DrawImage.
             if (e.Index < 50)
             {
-              Rectangle btnBounds = e.Bounds;
+              Rectangle bounds = e.Bounds;
               string name = "Image" + (e.Index + 1).ToString();
               System.Drawing.Image bm = Resource.GetObject(name) as System.Drawing.Image;
-              e.Graphics.DrawImage(bm, btnBounds.X + 2, btnBounds.Y + btnBounds.Height / 2 - bm.Height / 2);
+              e.Graphics.DrawImage(bm, bounds.X + 2, bounds.Y + bounds.Height / 2 - bm.Height / 2);
             }
             break;
 
@@ -3038,40 +3038,40 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
             if (e.Date == DateTime.Today && e.StartMinute >= 200 && e.EndMinute < 300 ||
               e.Date == DateTime.Today && e.StartMinute >= 400 && e.EndMinute < 540)
             {
-              Rectangle btnBounds = e.Bounds;
+              Rectangle bounds = e.Bounds;
               // Shrinks the rectangle one pixel on every side for the fill, then again for the
               // frame. Width and Height are reduced by one more because DrawRectangle draws one
               // pixel past the given size.
-              btnBounds.Inflate(-1, -1);
-              Brush gradient = new SolidBrush(Color.FromArgb(255, 245, 210));
-              e.Graphics.FillRectangle(gradient, btnBounds);
-              gradient.Dispose();
-              btnBounds.Inflate(-1, -1);
-              btnBounds.Width -= 1;
-              btnBounds.Height -= 1;
+              bounds.Inflate(-1, -1);
+              Brush brush = new SolidBrush(Color.FromArgb(255, 245, 210));
+              e.Graphics.FillRectangle(brush, bounds);
+              brush.Dispose();
+              bounds.Inflate(-1, -1);
+              bounds.Width -= 1;
+              bounds.Height -= 1;
               Pen darkPen = new Pen(Color.Goldenrod);
-              e.Graphics.DrawRectangle(darkPen, btnBounds);
+              e.Graphics.DrawRectangle(darkPen, bounds);
               darkPen.Dispose();
 
               System.Drawing.Image bm = Resource.GetObject("Image13") as System.Drawing.Image;
-              e.Graphics.DrawImage(bm, btnBounds.X + 2, btnBounds.Y + btnBounds.Height / 2 - bm.Height / 2);
+              e.Graphics.DrawImage(bm, bounds.X + 2, bounds.Y + bounds.Height / 2 - bm.Height / 2);
             }
             break;
 
           case CustomDrawElements.TimetableColumnHeader:
             if (e.Date == DateTime.Today.AddDays(1))
             {
-              Rectangle btnBounds = e.Bounds;
+              Rectangle bounds = e.Bounds;
 
               Brush hatch = new System.Drawing.Drawing2D.HatchBrush(
                 System.Drawing.Drawing2D.HatchStyle.Weave, Color.SteelBlue, Color.LightSteelBlue);
-              e.Graphics.FillRectangle(hatch, btnBounds);
+              e.Graphics.FillRectangle(hatch, bounds);
               hatch.Dispose();
 
               Pen darkPen = new Pen(Color.SteelBlue);
-              btnBounds.Width -= 1;
-              btnBounds.Height -= 1;
-              e.Graphics.DrawRectangle(darkPen, btnBounds);
+              bounds.Width -= 1;
+              bounds.Height -= 1;
+              e.Graphics.DrawRectangle(darkPen, bounds);
               darkPen.Dispose();
             }
             break;
@@ -3102,9 +3102,9 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
                 else
                   brush = new System.Drawing.Drawing2D.HatchBrush(System.Drawing.Drawing2D.HatchStyle.Percent50, Color.Yellow, Color.White);
 
-                Rectangle btnBounds = e.Bounds;
-                btnBounds.Inflate(-1, -1);
-                e.Graphics.FillRectangle(brush, btnBounds);
+                Rectangle bounds = e.Bounds;
+                bounds.Inflate(-1, -1);
+                e.Graphics.FillRectangle(brush, bounds);
                 brush.Dispose();
               }
             }
