@@ -1081,7 +1081,7 @@ namespace MindFusion.Scheduling.WinForms
 			if (_chkWeeklyFriday.Checked) weekly |= DaysOfWeek.Friday;
 			if (_chkWeeklySaturday.Checked) weekly |= DaysOfWeek.Saturday;
 			// With no day ticked, Sunday is stored, so the weekly mask is never empty.
-			if (weekly == 0) weekly = DaysOfWeek.Sunday;
+			if (weekly == DaysOfWeek.None) weekly = DaysOfWeek.Sunday;
 			rec.DaysOfWeek = weekly;
 
 			if (_rbMonthlyDay.Checked) rec.MonthlyRecurrence = MonthlyRecurrence.Days;

@@ -46,8 +46,8 @@ namespace MindFusion.Scheduling.WinForms
 			InitializeComponent();
 
 			// Defaults are Not Started and Normal; SetTask overwrites them.
-			_cbStatus.SelectedIndex = 0;
-			_cbPriority.SelectedIndex = 1;
+			_cbStatus.SelectedIndex = (int)TaskStatus.NotStarted;
+			_cbPriority.SelectedIndex = (int)TaskPriority.Normal;
 			_tbReminderDate.Enabled = false;
 			_tbReminderTime.Enabled = false;
 		}
