@@ -251,17 +251,17 @@ namespace MindFusion.Scheduling.WinForms.Samples.Demo
       TreeNode subItemEvents = new TreeNode("Events", 5, 5);
       subItemEvents.Tag = 430;
       itemTimetable.Nodes.Add(subItemEvents);
-      TreeNode subItemGeneral = new TreeNode("Grouping", 5, 5);
-      subItemGeneral.Tag = 410;
-      itemTimetable.Nodes.Add(subItemGeneral);
+      TreeNode subItemGrouping = new TreeNode("Grouping", 5, 5);
+      subItemGrouping.Tag = 410;
+      itemTimetable.Nodes.Add(subItemGrouping);
       itemCustomDraw = new TreeNode("Custom drawing", 5, 5);
       itemCustomDraw.Tag = 420;
-      TreeNode subItemResources = new TreeNode("Coloring cells", 5, 5);
-      subItemResources.Tag = 421;
-      itemCustomDraw.Nodes.Add(subItemResources);
-      subItemResources = new TreeNode("Embellishing the timeline", 5, 5);
-      subItemResources.Tag = 422;
-      itemCustomDraw.Nodes.Add(subItemResources);
+      TreeNode subItemCustomDraw = new TreeNode("Coloring cells", 5, 5);
+      subItemCustomDraw.Tag = 421;
+      itemCustomDraw.Nodes.Add(subItemCustomDraw);
+      subItemCustomDraw = new TreeNode("Embellishing the timeline", 5, 5);
+      subItemCustomDraw.Tag = 422;
+      itemCustomDraw.Nodes.Add(subItemCustomDraw);
       itemTimetable.Nodes.Add(itemCustomDraw);
       _stepsView.Nodes.Add(itemTimetable);
       
